@@ -47,8 +47,14 @@ public class StartUITests {
     }
 
     [Fact]
-    public void DestroyRemovesTheBanner() {
+    public void DestroyRemovesTheBannerAndTheRewardHandler() {
+        Adunion4Unity.Instance.OnGotVideoReward = null;
+        Lines(startUI.Awake);
         Assert.Equal(new[] { "Adunion4Unity.destroyBannerAd" }, Lines(startUI.OnDestroy));
+        Lines(new StartUI().Awake);
+        int coins = PlayerPrefs.GetInt("Coin");
+        Adunion4Unity.Instance.OnGotVideoReward();
+        Assert.Equal(coins + 100, PlayerPrefs.GetInt("Coin"));
     }
 
     [Fact]

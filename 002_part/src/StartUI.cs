@@ -29,6 +29,7 @@ public class StartUI : MonoBehaviour{
 
     public new void OnDestroy(){
         Adunion4Unity.Instance.destroyBannerAd();    
+        Adunion4Unity.Instance.OnGotVideoReward -= OnVideoReward;
     }
 
     public new void onStartClick(){
