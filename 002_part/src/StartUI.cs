@@ -11,7 +11,7 @@ public class StartUI : MonoBehaviour{
     /// Ads are preloaded before the first interstitial and banner are shown, and the reward handler
     /// is attached here so videos watched on this screen pay out.
     /// </summary>
-    public new void Awake(){
+    public void Awake(){
         Adunion4Unity.Instance.preloadInterstitialAd();
         Adunion4Unity.Instance.preloadBannerAd();
         Adunion4Unity.Instance.showInterstitial(1);
@@ -23,16 +23,16 @@ public class StartUI : MonoBehaviour{
     /// Each completed reward video adds 100 to the stored coin count; a missing "Coin" key reads as
     /// 0.
     /// </summary>
-    public new void OnVideoReward(){
+    public void OnVideoReward(){
         PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin")+100);
     }
 
-    public new void OnDestroy(){
+    public void OnDestroy(){
         Adunion4Unity.Instance.destroyBannerAd();    
         Adunion4Unity.Instance.OnGotVideoReward -= OnVideoReward;
     }
 
-    public new void onStartClick(){
+    public void onStartClick(){
         GameDataManager.getInstance().LoadScene(Constant.SELECT_MODEL_SCENE);
     }
 
@@ -45,7 +45,7 @@ public class StartUI : MonoBehaviour{
     /// Only reports progress while loadScene has started an async load; until then async is null
     /// and nothing happens.
     /// </summary>
-    public new void Update(){
+    public void Update(){
         if(null == async) 
             return;
         if(!async.isDone)
@@ -55,11 +55,11 @@ public class StartUI : MonoBehaviour{
         }
     }
 
-    public new void onRateClick(){
+    public void onRateClick(){
         Adunion4Unity.Instance.linkTo(1);    
     }
 
-    public new void onMoreClick(){
+    public void onMoreClick(){
         Debug.Log("moreGame");
         Adunion4Unity.Instance.linkTo(0);           
     }
@@ -68,12 +68,12 @@ public class StartUI : MonoBehaviour{
     /// The interstitial is requested before the confirm panel opens, so quitting still needs a
     /// second tap on sureExit.
     /// </summary>
-    public new void onQuitClick(){
+    public void onQuitClick(){
         Adunion4Unity.Instance.showInterstitial(4);
         showExitConfirm();
     }
 
-    public new void closeConfirm(){
+    public void closeConfirm(){
         //quit confirm
         exitConfirm.SetActiveRecursively(false);
     }
@@ -82,7 +82,7 @@ public class StartUI : MonoBehaviour{
         exitConfirm.SetActiveRecursively(true);
     }
 
-    public new void sureExit(){
+    public void sureExit(){
         Debug.Log("quitGame");
         GameDataManager.getInstance().QuitGame();
     }
