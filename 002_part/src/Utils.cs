@@ -65,8 +65,8 @@ public class Utils : MonoBehaviour {
         int mInt = 0;
         sInt = (int)time;
         mInt = Mathf.FloorToInt(sInt / 60) ;
-        sInt = (int)(sInt%60);
-        time -= (float)sInt;           
+        sInt = sInt%60;
+        time -= sInt;           
         timeString = time.ToString("f2");
         return                   ((mInt < 10 ? "0" + mInt : mInt.ToString())+ ":" + (sInt < 10 ? "0" + sInt : sInt.ToString()) + ":" + timeString.Substring(timeString.Length - 2, 2));
     }
@@ -80,7 +80,7 @@ public class Utils : MonoBehaviour {
     /// the pool before the seven names run out.
     /// </summary>
     public static string getName(){
-        int index = (int) UnityEngine.Random.Range(0,_nameList.length);
+        int index = UnityEngine.Random.Range(0,_nameList.length);
         string playerName = (string)_nameList[index];
         _nameList.RemoveAt(index);
         return playerName;
@@ -132,7 +132,7 @@ public class Utils : MonoBehaviour {
         int currentIndex = pd.length;
         // Each pass moves one randomly chosen item from the not yet shuffled front to the end.
         while (currentIndex > 0) {
-            var randomIndex = (int)UnityEngine.Random.Range (0, currentIndex--);
+            var randomIndex = UnityEngine.Random.Range (0, currentIndex--);
             playerData = (PlayerData)pd[randomIndex];
             pd.RemoveAt (randomIndex);
             pd.Push (playerData);
